@@ -1,0 +1,7 @@
+// Stand-in for the iTween library: MoveFrom without the move.
+using UnityEngine;
+
+public class iTween {
+	public static void MoveFrom (GameObject target, Vector3 position, float time) =>
+		target.transform.position = position;
+}
