@@ -44,7 +44,7 @@ namespace UnityEngine {
 		}
 
 		public void SendMessage (string methodName, object value = null) {
-			foreach (var component in components.ToArray ())
+			foreach (var component in components)
 				component.Call (methodName, value);
 		}
 

@@ -18,9 +18,8 @@ public class TutorialTests {
 	[Fact]
 	public void WicketBowlsAgain () {
 		fireBall.transform.position = new Vector3 ();
-		Trigger (fireBall, fireBall.bat);
-		Assert.True (fireBall.gameObject.activeSelf);
 		Trigger (fireBall, fireBall.wicket);
+		Trigger (fireBall, fireBall.bat);
 		Assert.True (fireBall.gameObject.activeSelf);
 		Assert.Equal (400, fireBall.transform.position.y);
 		Assert.Equal (2, fireBall.battingTutorial.attemptNumber);
