@@ -30,7 +30,7 @@ namespace UnityEngine {
 
 		public GameObject (string name) { this.name = name; all.Add (this); }
 
-		public T AddComponent<T> () where T : Component, new() {
+		public T AddComponent<T> () where T : Component, new () {
 			var component = new T { gameObject = this };
 			components.Add (component);
 			return component;
