@@ -1,4 +1,4 @@
-// Stand-in for the iTween library: MoveFrom without the move.
+// Stand-in for the iTween library: MoveFrom only puts the object where it starts.
 using UnityEngine;
 
 public class iTween {
